@@ -42,9 +42,10 @@ public class UnityAds : MonoBehaviour
 
 		// If no advert is ready the call does nothing and no callback fires, so health is not
 		// restored.
-		if (Advertisement.IsReady (zone))
-
+		if (Advertisement.IsReady (zone)) {
 			Advertisement.Show (zone, options);
+			StartCoroutine (WaitForAd ());
+		}
 
 	}
 

@@ -32,9 +32,10 @@ public class UnityAds1 : MonoBehaviour
 
 		options.resultCallback = AdCallbackhandler;
 
-		if (Advertisement.IsReady (zone))
-
+		if (Advertisement.IsReady (zone)) {
 			Advertisement.Show (zone, options);
+			StartCoroutine (WaitForAd ());
+		}
 
 	}
 
